@@ -83,7 +83,7 @@ namespace AlreVex
             // CamerasTreeView 
             // 
             this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.CamerasTreeView_MouseDoubleClick);
-            this.MouseClick += new System.Windows.Forms.MouseEventHandler(this.CtlTreeViewDevice_MouseClick);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CtlTreeViewDevice_MouseClick);
             this.ResumeLayout(false);
         }
 
@@ -192,6 +192,12 @@ namespace AlreVex
         Live = 0,    //实时视音控制树
         Palyback = 1       //回放控制树
 
+    }
+    public enum StartType
+    {
+        All,        //实时和录像
+        Live,       //仅实时视频
+        Playback    //仅录像回放
     }
     public enum NodeType
     {

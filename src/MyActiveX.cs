@@ -10,27 +10,6 @@ using Lorlalia.VideoClient;
 
 namespace AlreVex
 {
-    //定义IObjectSafety接口
-    [ComVisible(true),
-    Guid("CB5BDC81-93C1-11CF-8F20-00805F2CD064"),
-    InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-    public interface IObjectSafety
-    {
-        // 获取对象安全选项 
-        [PreserveSig]
-        Int32 GetInterfaceSafetyOptions(
-            ref Guid riid,
-            ref Int32 pdwSupportedOptions,           
-            ref Int32 pdwEnabledOptions);
- 
-        // 设置对象安全选项 
-        [PreserveSig]
-        Int32 SetInterfaceSafetyOptions(
-            ref Guid riid,
-            [In,MarshalAs(UnmanagedType.U4)] Int32 dwOptionSetMask,
-            [In,MarshalAs(UnmanagedType.U4)] Int32 dwEnabledOptions);
-    }
-
     [GuidAttribute("F2734C13-B6D3-49AE-9C76-D46EFB65DDB2")]
     public partial class MyActiveX : UserControl, IObjectSafety
     {        
@@ -80,11 +59,11 @@ namespace AlreVex
         #region 成员变量
         // 静态成员
         // 支持的接口ID号
-        private const string _IID_IDispatch = "{00020400-0000-0000-C000-000000000046}";
+        private const string _IID_IDispatch = "{00020400-0000-0000-c000-000000000046}";
         private const string _IID_IDispatchEx = "{a6ef9860-c720-11d0-9337-00a0c90dcaa9}";
-        private const string _IID_IPersistStorage = "{0000010A-0000-0000-C000-000000000046}";
-        private const string _IID_IPersistStream = "{00000109-0000-0000-C000-000000000046}";
-        private const string _IID_IPersistPropertyBag = "{37D84F60-42CB-11CE-8135-00AA004BB851}";
+        private const string _IID_IPersistStorage = "{0000010a-0000-0000-c000-000000000046}";
+        private const string _IID_IPersistStream = "{00000109-0000-0000-c000-000000000046}";
+        private const string _IID_IPersistPropertyBag = "{37d84f60-42cb-11ce-8135-00aa004bb851}";
  
         // 两个返回值的选项 
         private const int INTERFACESAFE_FOR_UNTRUSTED_CALLER = 1;     //可以被脚本调用
@@ -1037,6 +1016,8 @@ namespace AlreVex
 
         private void toolStripMenuItemRefresh_Click(object sender, EventArgs e)
         {
+            string errmsg = "";
+            Init(out errmsg);
         }
 
         //截屏图片路径
@@ -1063,7 +1044,7 @@ namespace AlreVex
                     nowstr = nowstr.Replace("-", "");
                     nowstr = nowstr.Replace(" ", "_");
 
-                    string filename = sanpshotDir + "\\" + pi.dev.title.Trim() + "_ch" + pi.ch +"_" + nowstr  +".jpg";
+                    string filename = sanpshotDir + System.IO.Path.DirectorySeparatorChar + pi.dev.title.Trim() + "_ch" + pi.ch +"_" + nowstr  +".jpg";
                     pi.panel.SaveFrame(filename);
                 }
             }
@@ -1085,7 +1066,7 @@ namespace AlreVex
                     nowstr = nowstr.Replace("-", "");
                     nowstr = nowstr.Replace(" ", "_");
 
-                    string filename = sanpshotDir + "\\" + this.recordDevice.id + "_ch" + this.recordChannel + "_" + nowstr + ".jpg";
+                    string filename = sanpshotDir + System.IO.Path.DirectorySeparatorChar + this.recordDevice.id + "_ch" + this.recordChannel + "_" + nowstr + ".jpg";
                     VideoPanelPalyback.SaveFrame(filename);
                 }
             }
