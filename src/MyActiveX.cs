@@ -1151,6 +1151,17 @@ namespace AlreVex
             }
         }
 
+        // A focused child (the full-screen button) takes the key down, so Esc reaches the handler
+        // above on its way up the dialog keys.
+        protected override bool ProcessDialogKey(Keys keyData)
+        {
+            if (keyData == Keys.Escape)
+            {
+                MainForm_KeyDown(this, new KeyEventArgs(keyData));
+            }
+            return base.ProcessDialogKey(keyData);
+        }
+
         private void PanelVideoLive_MouseDown(object sender, MouseEventArgs e)
         {
             if (theStartType == StartType.All)

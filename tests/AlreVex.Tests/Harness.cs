@@ -152,6 +152,14 @@ namespace AlreVex.Tests
             typeof(MyActiveX).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Control, new object[] { sender, args ?? EventArgs.Empty });
         }
 
+        /// <summary>Esc pressed while the named child of the control has the focus.</summary>
+        public void PressEscape(string focused)
+        {
+            Control child = Field<Control>(focused);
+            Message key = Message.Create(child.Handle, 0x100, (IntPtr)Keys.Escape, IntPtr.Zero);   // WM_KEYDOWN
+            child.PreProcessMessage(ref key);
+        }
+
         public CtlVideoPanel Live(int win) { return Field<CtlVideoPanel>("PanelVideoLive" + (win + 1)); }
         public CtlVideoPanel Playback { get { return Field<CtlVideoPanel>("VideoPanelPalyback"); } }
         public CtlTreeViewDevice LiveTree { get { return Field<CtlTreeViewDevice>("TreeViewDeviceLive"); } }

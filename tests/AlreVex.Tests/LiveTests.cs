@@ -139,7 +139,7 @@ namespace AlreVex.Tests
                 Assert.Same(h.Control, videos.Parent);
                 Assert.Equal(DockStyle.Fill, videos.Dock);
                 Assert.Equal((videos.ClientSize.Width - 9 - 2) / 2, h.Live(0).Width);
-                h.Call("MainForm_KeyDown", null, new KeyEventArgs(Keys.Escape));
+                h.PressEscape("buttonLiveFull");
                 Assert.Same(parent, videos.Parent);
                 Assert.Equal(size, videos.Size);
                 Assert.True(h.Live(3).Visible);

@@ -128,7 +128,7 @@ namespace AlreVex.Tests
                 Assert.Same(h.Control, video.Parent);
                 Assert.Equal(DockStyle.Fill, video.Dock);
                 Assert.Equal(video.ClientSize.Width - 9, h.Playback.Width);
-                h.Call("MainForm_KeyDown", null, new KeyEventArgs(Keys.Escape));
+                h.PressEscape("buttonPlaybackFull");
                 Assert.Same(parent, video.Parent);
                 Assert.Equal(size, video.Size);
 
