@@ -242,7 +242,7 @@ namespace AlreVex.Tests
         }
 
         [Fact]
-        public void InitLive_PlaysTheCameraInTheBigPanel_AnUnknownIdSaysSo_AndCloseVideoStopsIt()
+        public void InitLive_PlaysTheCameraInTheBigPanel_AnUnknownIdOrChannelSaysSo_AndCloseVideoStopsIt()
         {
             using (Harness h = new Harness())
             {
@@ -252,6 +252,9 @@ namespace AlreVex.Tests
                 h.Control.Live("NOPE", "0", "1");
                 Assert.Equal("播放失败", Harness.Title(h.Playback));
                 Assert.StartsWith("设备ID不存在!!", Harness.Text(h.Playback));
+
+                h.Control.Live("CAM1", "1", "1");
+                Assert.Equal("连接摄像机失败!\r\n\r\n大门 没有通道2", Harness.Text(h.Playback));
 
                 h.Control.Live("NVR1", "2", "1");
                 Assert.Equal("录像机", Harness.Title(h.Playback));
