@@ -89,11 +89,11 @@ namespace AlreVex
             	 var graph = pe.Graphics;
 				 var ca_bar = this.ClientRectangle;
                  
-                 graph.FillRectangle(new SolidBrush(Color.FromArgb(31, 31, 31)), 1, 1, ca_bar.Width - 2, ca_bar.Height / 12);
+                 using (var brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
+                     graph.FillRectangle(brush, 1, 1, ca_bar.Width - 2, ca_bar.Height / 12);
                
-                 var img = global::AlreVex.Properties.Resources.ico;
-                 
-                 graph.DrawImage(img, 10, ca_bar.Height / 70, ca_bar.Height / 15, ca_bar.Height / 15);
+                 using (var img = global::AlreVex.Properties.Resources.ico)
+                     graph.DrawImage(img, 10, ca_bar.Height / 70, ca_bar.Height / 15, ca_bar.Height / 15);
             }
             catch(Exception e)
             {

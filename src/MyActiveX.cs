@@ -158,6 +158,10 @@ namespace AlreVex
 
         void loginAndStartup(object ip, object port,object user,object pwd, StartType startType)
         {
+            if (videoClient != null)
+            {
+                Stop();
+            }
             serverIp = ip.ToString();
             serverPort = port.ToString();
             username = user.ToString();
@@ -217,6 +221,7 @@ namespace AlreVex
                         break;
                 }
 
+                isRunning = true;
                 thHeartbeat = new Thread(new ThreadStart(HeartbeatThread));
                 thHeartbeat.Start();
             }
@@ -327,6 +332,7 @@ namespace AlreVex
                     Console.WriteLine("获取设备列表失败！ " + errmsg);
                     PanelVideoLive1.ShowText("", "获取设备列表失败！\r\n\r\n" + errmsg);
                     VideoPanelPalyback.ShowText("", "获取设备列表失败！\r\n\r\n" + errmsg);
+                    return;
                 }
 
                 Console.WriteLine("LoadData。。。。。。");
@@ -738,7 +744,7 @@ namespace AlreVex
             PlayingInfo pi = new PlayingInfo();
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
-                videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_ZOOM_WIDE), out errmsg);    //focus拉近
+                videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_ZOOM_TELE), out errmsg);    //focus拉近
             }
             groupBox2.Focus();
         }
@@ -748,7 +754,7 @@ namespace AlreVex
             PlayingInfo pi = new PlayingInfo();
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
-                videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_ZOOM_TELE), out errmsg);   //focus拉远
+                videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_ZOOM_WIDE), out errmsg);   //focus拉远
             }
             groupBox2.Focus();
         }
@@ -852,6 +858,7 @@ namespace AlreVex
             else
             {
                 MessageBox.Show("请先选择时间和设备并搜索录像！", "错误", MessageBoxButtons.OK);
+                return;
             }
 
             if (recordhandle == 0)
@@ -894,6 +901,7 @@ namespace AlreVex
                 if (playingInfos.TryGetValue(i,out pi))
                 {
                     videoClient.StopRealPlay(pi.handle, pi.dev, out errmsg);
+                    playingInfos.Remove(i);
                 }
             }
 
@@ -913,6 +921,7 @@ namespace AlreVex
                 if (playingInfos.TryGetValue(i, out pi))
                 {
                     videoClient.StopRealPlay(pi.handle, pi.dev, out errmsg);
+                    playingInfos.Remove(i);
                 }
             }
 
@@ -1424,50 +1433,73 @@ namespace AlreVex
         private void groupBox1_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(31,31, 31)), 0, 0, groupBox1.Width, groupBox1.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31,31, 31)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox1.Width, groupBox1.Height);
+            }
         }
 
         private void groupBox2_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            Image img = AlreVex.Properties.Resources.kz_03;
-            e.Graphics.DrawImage(img,0,0,groupBox2.Width,groupBox2.Height);
+            using (Image img = AlreVex.Properties.Resources.kz_03)
+            {
+                e.Graphics.DrawImage(img,0,0,groupBox2.Width,groupBox2.Height);
+            }
         }
 
         private void groupBox3_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(12, 12, 12)), 0, 0, groupBox3.Width, groupBox3.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(12, 12, 12)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox3.Width, groupBox3.Height);
+            }
         }
 
         private void groupBox4_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(31, 31, 31)), 0, 0, groupBox4.Width, groupBox4.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox4.Width, groupBox4.Height);
+            }
         }
 
         private void groupBox11_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(31, 31, 31)), 0, 0, groupBox11.Width, groupBox11.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox11.Width, groupBox11.Height);
+            }
         }
 
         private void groupBox12_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(31, 31, 31)), 0, 0, groupBox12.Width, groupBox12.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox12.Width, groupBox12.Height);
+            }
         }
 
         private void groupBox13_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(31, 31, 31)), 0, 0, groupBox13.Width, groupBox13.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox13.Width, groupBox13.Height);
+            }
         }
 
         private void groupBox14_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            e.Graphics.FillRectangle(new SolidBrush(Color.FromArgb(31, 31, 31)), 0, 0, groupBox14.Width, groupBox14.Height);
+            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
+            {
+                e.Graphics.FillRectangle(brush, 0, 0, groupBox14.Width, groupBox14.Height);
+            }
         }
 
         private void buttonQuerry_MouseDown(object sender, MouseEventArgs e)

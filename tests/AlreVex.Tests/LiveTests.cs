@@ -228,9 +228,9 @@ namespace AlreVex.Tests
             {
                 h.Start();
                 h.DoubleClick("大门");
-                h.Call("buttonOut_Click");
-                h.Call("buttonOut_Click");
                 h.Call("buttonIn_Click");
+                h.Call("buttonIn_Click");
+                h.Call("buttonOut_Click");
                 h.Call("buttonFocusEnlarg_Click");
                 h.Call("buttonFocusNarrow_Click");
                 h.Call("buttonFocusNarrow_Click");

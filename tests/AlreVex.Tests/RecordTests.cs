@@ -89,7 +89,7 @@ namespace AlreVex.Tests
             {
                 h.Start();
                 h.Call("buttonReplay_Click");
-                Assert.Equal(new[] { "错误: 请先选择时间和设备并搜索录像！", ": 播放录像失败，你选择的时间没有录像！" }, h.Messages);
+                Assert.Equal(new[] { "错误: 请先选择时间和设备并搜索录像！" }, h.Messages);
             }
         }
 

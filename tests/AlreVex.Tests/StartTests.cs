@@ -86,6 +86,12 @@ namespace AlreVex.Tests
                 Harness.WaitFor(() => Harness.Text(h.Live(0)).Contains("设备状态加载完毕"));
                 Assert.NotSame(before, h.LiveTree.Nodes[0]);
                 Assert.Equal("总部", h.LiveTree.Nodes[0].Text);
+
+                // The page stops and starts the control again: the new session keeps its heartbeat.
+                h.Control.Stop();
+                h.Start();
+                h.WriteData(1, "changed");
+                Harness.WaitFor(() => Harness.Text(h.Live(0)).StartsWith("登录失败！ " + Common.ParseErrorCode(401)));
             }
         }
 
