@@ -18,6 +18,8 @@ namespace AlreVex
         static SolidBrush camerainfoBrush = new SolidBrush(Color.White);
         static Font titleFont = new Font("Arial", 12);
         static SolidBrush titleBrush = new SolidBrush(Color.FromArgb(106, 106, 106));
+        static SolidBrush titleBarBrush = new SolidBrush(Color.FromArgb(31, 31, 31));
+        static Image titleIcon = global::AlreVex.Properties.Resources.ico;
 
         /// <summary>
         /// Any exception from Save is reported as a save-path problem.
@@ -89,11 +91,9 @@ namespace AlreVex
             	 var graph = pe.Graphics;
 				 var ca_bar = this.ClientRectangle;
                  
-                 using (var brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
-                     graph.FillRectangle(brush, 1, 1, ca_bar.Width - 2, ca_bar.Height / 12);
+                 graph.FillRectangle(titleBarBrush, 1, 1, ca_bar.Width - 2, ca_bar.Height / 12);
                
-                 using (var img = global::AlreVex.Properties.Resources.ico)
-                     graph.DrawImage(img, 10, ca_bar.Height / 70, ca_bar.Height / 15, ca_bar.Height / 15);
+                 graph.DrawImage(titleIcon, 10, ca_bar.Height / 70, ca_bar.Height / 15, ca_bar.Height / 15);
             }
             catch(Exception e)
             {

@@ -78,6 +78,11 @@ namespace AlreVex
         private bool _fSafeForScripting = true;
         private bool _fSafeForInitializing = true;
 
+        // 分组框背景的画刷和图片，各次重绘共用
+        private static SolidBrush panelBrush = new SolidBrush(Color.FromArgb(31, 31, 31));
+        private static SolidBrush videoBrush = new SolidBrush(Color.FromArgb(12, 12, 12));
+        private static Image ptzImage = AlreVex.Properties.Resources.kz_03;
+
         private string serverIp = "203.0.113.10";
         private string serverPort = "9000";
         private string username = "1";
@@ -1433,73 +1438,49 @@ namespace AlreVex
         private void groupBox1_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31,31, 31)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox1.Width, groupBox1.Height);
-            }
+            e.Graphics.FillRectangle(panelBrush, 0, 0, groupBox1.Width, groupBox1.Height);
         }
 
         private void groupBox2_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (Image img = AlreVex.Properties.Resources.kz_03)
-            {
-                e.Graphics.DrawImage(img,0,0,groupBox2.Width,groupBox2.Height);
-            }
+            e.Graphics.DrawImage(ptzImage,0,0,groupBox2.Width,groupBox2.Height);
         }
 
         private void groupBox3_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(12, 12, 12)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox3.Width, groupBox3.Height);
-            }
+            e.Graphics.FillRectangle(videoBrush, 0, 0, groupBox3.Width, groupBox3.Height);
         }
 
         private void groupBox4_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox4.Width, groupBox4.Height);
-            }
+            e.Graphics.FillRectangle(panelBrush, 0, 0, groupBox4.Width, groupBox4.Height);
         }
 
         private void groupBox11_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox11.Width, groupBox11.Height);
-            }
+            e.Graphics.FillRectangle(panelBrush, 0, 0, groupBox11.Width, groupBox11.Height);
         }
 
         private void groupBox12_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox12.Width, groupBox12.Height);
-            }
+            e.Graphics.FillRectangle(panelBrush, 0, 0, groupBox12.Width, groupBox12.Height);
         }
 
         private void groupBox13_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox13.Width, groupBox13.Height);
-            }
+            e.Graphics.FillRectangle(panelBrush, 0, 0, groupBox13.Width, groupBox13.Height);
         }
 
         private void groupBox14_Paint(object sender, PaintEventArgs e)
         {
             e.Graphics.Clear(this.BackColor);
-            using (SolidBrush brush = new SolidBrush(Color.FromArgb(31, 31, 31)))
-            {
-                e.Graphics.FillRectangle(brush, 0, 0, groupBox14.Width, groupBox14.Height);
-            }
+            e.Graphics.FillRectangle(panelBrush, 0, 0, groupBox14.Width, groupBox14.Height);
         }
 
         private void buttonQuerry_MouseDown(object sender, MouseEventArgs e)
