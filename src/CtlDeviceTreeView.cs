@@ -80,14 +80,14 @@ namespace AlreVex
         {
             this.SuspendLayout();
             // 
-            // CamerasTreeView 
+            // CtlTreeViewDevice
             // 
-            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.CamerasTreeView_MouseDoubleClick);
-            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CtlTreeViewDevice_MouseClick);
+            this.MouseDoubleClick += new System.Windows.Forms.MouseEventHandler(this.CtlTreeViewDevice_MouseDoubleClick);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.CtlTreeViewDevice_MouseUp);
             this.ResumeLayout(false);
         }
 
-        private void CamerasTreeView_MouseDoubleClick(object sender, MouseEventArgs e)
+        private void CtlTreeViewDevice_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Playback opens recordings on a single left click instead.
             if (type == TreeType.Palyback) //回放双击不处理
@@ -120,7 +120,7 @@ namespace AlreVex
             }
         }
 
-        private void CtlTreeViewDevice_MouseClick(object sender, MouseEventArgs e)
+        private void CtlTreeViewDevice_MouseUp(object sender, MouseEventArgs e)
         {
             // An empty tree offers only refresh on right-click, in either mode.
             if (e.Button == MouseButtons.Right && this.Nodes.Count == 0)
