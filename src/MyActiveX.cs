@@ -34,7 +34,7 @@ namespace AlreVex
             public void Start()
             {
                 string errmsg="";
-                PlayingInfo pi0 = new PlayingInfo();
+                PlayingInfo pi0 = null;
                 if(host.playingInfos.TryGetValue(host.panelVideoFocus, out pi0))
                 {
                     host.videoClient.StopRealPlay(pi0.handle, pi0.dev, out errmsg);
@@ -682,7 +682,7 @@ namespace AlreVex
         private void buttonUp_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.Ptz(pi.dev, pi.ch, (int)(PtzCtrlCode.PTZ_UP_MOVE), 5, out errmsg);
@@ -693,7 +693,7 @@ namespace AlreVex
         private void buttonDown_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.Ptz(pi.dev, pi.ch, (int)(PtzCtrlCode.PTZ_DOWN_MOVE), 5, out errmsg);
@@ -704,7 +704,7 @@ namespace AlreVex
         private void buttonLeft_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.Ptz(pi.dev, pi.ch, (int)(PtzCtrlCode.PTZ_LEFT_MOVE), 5, out errmsg);
@@ -715,7 +715,7 @@ namespace AlreVex
         private void buttonRight_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.Ptz(pi.dev, pi.ch, (int)(PtzCtrlCode.PTZ_RIGHT_MOVE), 5, out errmsg);
@@ -725,7 +725,7 @@ namespace AlreVex
         private void buttonScan_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 if (!isScaning)
@@ -746,7 +746,7 @@ namespace AlreVex
         private void buttonIn_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_ZOOM_TELE), out errmsg);    //focus拉近
@@ -756,7 +756,7 @@ namespace AlreVex
         private void buttonOut_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_ZOOM_WIDE), out errmsg);   //focus拉远
@@ -766,7 +766,7 @@ namespace AlreVex
         private void buttonFocusNarrow_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_FOCUS_NEAR), out errmsg);  //focus缩小
@@ -776,7 +776,7 @@ namespace AlreVex
         private void buttonFocusEnlarg_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_FOCUS_FAR), out errmsg);   //focus放大
@@ -786,7 +786,7 @@ namespace AlreVex
         private void buttonIrisNarrow_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_IRIS_CLOSE), out errmsg);  //光圈缩小
@@ -796,7 +796,7 @@ namespace AlreVex
         private void buttonIrisEnlarg_Click(object sender, EventArgs e)
         {
             string errmsg = "";
-            PlayingInfo pi = new PlayingInfo();
+            PlayingInfo pi = null;
             if (playingInfos.TryGetValue(panelVideoFocus, out pi))
             {
                 videoClient.CameraOperation(pi.dev, pi.ch, (int)(CameraOperationCode.CO_IRIS_OPEN), out errmsg);   //光圈放大
